@@ -1,0 +1,24 @@
+using Microsoft.Xna.Framework;
+
+namespace BurstABubble_Program
+{
+    class Fireworks : Projectile
+    {
+        public override bool DoObjectUpdate()
+        {
+            //Ignore base.DoObjectUpdate() call! Fireworks ignores gravity.
+            return false;
+        }
+
+        public override void GetUserInitInfo(Vector2 initV)
+        {
+            // Scales the launch velocity by 1.1, so (0.5, 0.5) becomes (0.55, 0.55).
+            m_Speed = initV * 1.1f;
+        }
+
+        protected override string GetTexture()
+        {
+            return "explosion";
+        }
+    }
+}

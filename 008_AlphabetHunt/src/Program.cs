@@ -1,0 +1,20 @@
+namespace AlphabetHunt
+{
+    /// <summary>
+    /// The main class.
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        static void Main(string[] args)
+        {
+            // Disposing the game releases its graphics resources once Run returns.
+            using (AlphabetHunt game = new AlphabetHunt())
+            {
+                game.Run();
+            }
+        }
+    }
+}

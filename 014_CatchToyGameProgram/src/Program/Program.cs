@@ -1,0 +1,18 @@
+namespace Program
+{
+#if WINDOWS || XBOX
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        static void Main(string[] args)
+        {
+            using (CatchToyGame_Program.CatchToyGame game = new CatchToyGame_Program.CatchToyGame())
+            {
+                game.Run();
+            }
+        }
+    }
+#endif
+}
