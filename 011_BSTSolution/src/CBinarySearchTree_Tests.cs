@@ -1084,7 +1084,6 @@ class CBinarySearchTree_Tests {
 		Console.WriteLine ("Tree Depth (e,g,f): 3");
 		Console.WriteLine ("Tree Depth (e,g,f,h): 3");
 		Console.WriteLine ("Tree Depth (e,g,f,h,a): 3");
-		Console.WriteLine ("Tree Depth (e,g,h,a): 3");
 		Console.WriteLine ("Tree Depth (e,g,h,a,b): 3");
 		Console.WriteLine ("Tree Depth (e,g,b,a): 3");
 		

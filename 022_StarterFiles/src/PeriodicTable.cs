@@ -31,12 +31,12 @@ namespace StarterFiles
             // C Sharp is nice enough that by default all spots in our array are filled with the
             // special constant "null" -- meaning that no object is instantiated there (no instance
             // of class Element lives at that point in the array)
-            m_theElements[0] = new Element(1, "Hydrogen", "H", 1.0008);
+            m_theElements[0] = new Element(1, "Hydrogen", "H", 1.008);
             // The index is always the atomic number minus one: Cobalt, number 27, goes at index
             // 26.
             m_theElements[26] = new Element(27, "Cobalt", "Co", 58.9332);
             m_theElements[70] = new Element(71, "Lutetium", "Lu", 174.96);
-            m_theElements[89] = new Element(90, "Protactinium", "Pa", 231.0359);
+            m_theElements[90] = new Element(91, "Protactinium", "Pa", 231.0359);
         }
 
 
