@@ -11,14 +11,14 @@ namespace SwitchAndMod_Program
         {
             // Starting half a strip left of zero means the first step in the loop lands the first
             // centre at x = STRIP_WIDTH / 2, i.e. 5, then 15, 25 and so on.
-            Vector2 dACenter = new Vector2(-STRIP_WIDTH / 2, World.WorldMax.Y * 0.5f);
+            Vector2 dACenter = new Vector2(-STRIP_WIDTH / 2, XNACS1Base.World.WorldMax.Y * 0.5f);
             // The centre is advanced before the rectangle is built, so the last strip's centre may
             // pass WorldMax.X by up to one width.
-            while (dACenter.X < World.WorldMax.X)
+            while (dACenter.X < XNACS1Base.World.WorldMax.X)
             {
                 dACenter.X += STRIP_WIDTH;
                 Color cColor = GetColor(dACenter.X);
-                XNACS1Rectangle cRectangle = new XNACS1Rectangle(dACenter, STRIP_WIDTH, World.WorldMax.Y);
+                XNACS1Rectangle cRectangle = new XNACS1Rectangle(dACenter, STRIP_WIDTH, XNACS1Base.World.WorldMax.Y);
                 cRectangle.CenterColor = cColor;
                 cRectangle.OutsideColor = cColor;
             }

@@ -103,8 +103,8 @@ namespace BurstABubble_Program
             // Scaled by 15 so it is visible. The reset velocity (0.5, 0.5) draws a 7.5 x 7.5 box.
             Vector2 size = m_CurrentVelocity * 15;
             m_VelocityIndicator = new XNACS1Rectangle(pos, size, 1f, "");
-            m_VelocityIndicator.OutsideColor = Microsoft.Xna.Framework.Graphics.Color.Black;
-            m_VelocityIndicator.CenterColor = Microsoft.Xna.Framework.Graphics.Color.White;
+            m_VelocityIndicator.OutsideColor = Color.Black;
+            m_VelocityIndicator.CenterColor = Color.White;
         }
 
         public void PlayRound()

@@ -1,3 +1,4 @@
+using System;
 using Microsoft.Xna.Framework;
 using XNACS1Lib;
 
