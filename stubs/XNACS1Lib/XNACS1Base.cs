@@ -25,8 +25,8 @@ namespace XNACS1Lib
         private const float OUTLINE = 3;
 
         private static readonly Random s_Random = new Random();
-        private static string s_TopStatus = "";
-        private static string s_BottomStatus = "";
+        internal static string TopStatus { get; private set; } = "";
+        internal static string BottomStatus { get; private set; } = "";
 
         private SpriteBatch m_Batch;
         private Texture2D m_Box;
@@ -40,7 +40,7 @@ namespace XNACS1Lib
         {
             World = new XNACS1World();
             GamePad = new XNACS1GamePad();
-            s_TopStatus = s_BottomStatus = "";
+            TopStatus = BottomStatus = "";
             GraphicsDeviceManager graphics = new GraphicsDeviceManager(this);
             graphics.PreferredBackBufferWidth = (int)WIDTH;
             graphics.PreferredBackBufferHeight = (int)HEIGHT;
@@ -50,8 +50,8 @@ namespace XNACS1Lib
         protected abstract void InitializeWorld();
         protected abstract void UpdateWorld();
 
-        public static void EchoToTopStatus(string message) { s_TopStatus = message; }
-        public static void EchoToBottomStatus(string message) { s_BottomStatus = message; }
+        public static void EchoToTopStatus(string message) { TopStatus = message; }
+        public static void EchoToBottomStatus(string message) { BottomStatus = message; }
 
         /// <summary>There is no sound device: the cue's name is printed.</summary>
         public static void PlayACue(string cue) { Console.WriteLine("cue: " + cue); }
@@ -110,8 +110,8 @@ namespace XNACS1Lib
                     DrawPrimitive(p);
             }
             SpriteFontBase status = m_Fonts.GetFont(STATUS_SIZE);
-            m_Batch.DrawString(status, s_TopStatus, new Vector2(4, 2), Color.Black);
-            m_Batch.DrawString(status, s_BottomStatus, new Vector2(4, HEIGHT - STATUS_SIZE - 6), Color.Black);
+            m_Batch.DrawString(status, TopStatus, new Vector2(4, 2), Color.Black);
+            m_Batch.DrawString(status, BottomStatus, new Vector2(4, HEIGHT - STATUS_SIZE - 6), Color.Black);
             m_Batch.End();
             base.Draw(gameTime);
         }

@@ -5,7 +5,7 @@ namespace CatchToyGame_Program
 {
     // this ToyObject is a XNACS1Rectangle and thus anything that a
     // XNACS1Rectangle can do, the ToyObject can do as well!
-    class ToyObject : XNACS1Rectangle
+    public class ToyObject : XNACS1Rectangle
     {
         // The ToyObject always starts at this position
         private const float RADIUS = 2.56f;
