@@ -71,6 +71,12 @@ namespace Tests
             get { return (bool)typeof(Game).GetField("_shouldExit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Game); }
         }
 
+        /// <summary>A private field of the game or of one of its parts.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
         public void Dispose()
         {
             Console.SetOut(m_Console);

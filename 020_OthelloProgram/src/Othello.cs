@@ -75,10 +75,10 @@ namespace Othello_Program
 
             if (XNACS1Base.GamePad.ButtonAClicked())
             {
-                // Truncation maps any point inside a cell to that cell's index, since cell i spans
-                // i to i+1 in world units.
-                int cursorX = (int)m_Pointer.CenterX;
-                int cursorY = (int)m_Pointer.CenterY;
+                // The floor maps any point inside a cell to that cell's index, since cell i spans
+                // i to i+1 in world units; a point left of or below the board gets index -1.
+                int cursorX = (int)System.Math.Floor(m_Pointer.CenterX);
+                int cursorY = (int)System.Math.Floor(m_Pointer.CenterY);
                 if ((cursorX >= 0) && (cursorX < BOARD_RESOLUTION) &&
                     (cursorY >= 0) && (cursorY < BOARD_RESOLUTION))
                 {
