@@ -84,6 +84,7 @@ namespace AlphabetHunt
             {
                 // The clone is a snapshot taken when X is pressed; later catches and balancing
                 // change only the original.
+                m_CloneInOrderSet.RemoveAllFromSet();
                 if (null == m_ClonedTree)
                     m_ClonedTree = m_ScoreSystem.TheTree().Clone();
                 else
