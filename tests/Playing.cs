@@ -71,6 +71,13 @@ namespace Tests
             get { return (bool)typeof(Game).GetField("_shouldExit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Game); }
         }
 
+        /// <summary>Equal to a thousandth on each axis.</summary>
+        public static void Near(Vector2 expected, Vector2 actual)
+        {
+            Xunit.Assert.Equal(expected.X, actual.X, 3);
+            Xunit.Assert.Equal(expected.Y, actual.Y, 3);
+        }
+
         /// <summary>A private field of the game or of one of its parts.</summary>
         public static T Field<T>(object owner, string name)
         {

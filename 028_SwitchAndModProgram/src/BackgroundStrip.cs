@@ -26,7 +26,16 @@ namespace SwitchAndMod_Program
         private Color GetColor(int iColor)
         {
             Color cColor = Color.LightCyan;
-
+            switch (iColor)
+            {
+                case 0: cColor = Color.Red; break;
+                case 1: cColor = Color.Orange; break;
+                case 2: cColor = Color.Yellow; break;
+                case 3: cColor = Color.Green; break;
+                case 4: cColor = Color.Blue; break;
+                case 5: cColor = Color.Indigo; break;
+                case 6: cColor = Color.Violet; break;
+            }
             return cColor;
         }
 
@@ -40,7 +49,8 @@ namespace SwitchAndMod_Program
 
         private int TranslateLocationToColor(float xLocation, float width, int howManyColors)
         {
-            int color = 0;
+            // The strip holding x, counted from 0, wraps around after howManyColors strips.
+            int color = (int)(xLocation / width) % howManyColors;
             return color;
         }
     }

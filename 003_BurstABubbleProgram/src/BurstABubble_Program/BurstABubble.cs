@@ -168,6 +168,9 @@ namespace BurstABubble_Program
             float minY = 2;
             float maxY = 62;
             int total = m_bubbles.Length;
+            for (int k = 0; k <= m_bubbles_LastOccupiedIndex; k++)
+                if (m_bubbles[k] != null)
+                    m_bubbles[k].RemoveFromAutoDrawSet();
             for (int k = 0; k < m_bubbles.Length; k++)
             {
                 // With 40 bubbles, x steps by (118 - 2) / 40 = 2.9, so k = 1 lands at 4.9. y steps
