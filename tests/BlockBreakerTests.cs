@@ -133,7 +133,8 @@ namespace Tests
             using Playing play = new Playing(new BlockBreaker());
             BlockSet set = Playing.Field<BlockSet>(play.Game, "m_Blocks");
             List<Block> blocks = Playing.Field<List<Block>>(set, "m_TheSet");
-            Block solid = blocks.First(b => b is SolidBlock);
+            // one with no block under it, where the bounce puts the ball
+            Block solid = blocks.First(b => b is SolidBlock && !blocks.Any(o => o.Position == b.Position - new Vector2(0, 1)));
             Ball ball = new Ball(solid.Position, 0);   // overlapping this block alone
             Vector2 velocity = ball.Velocity;
 
