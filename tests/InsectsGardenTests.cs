@@ -125,18 +125,25 @@ namespace Tests
             Assert.Equal("TotalSpotted:" + spotted + "  #Caught:1(" + (100f / spotted).ToString("F2") + "%) Score:(Total=" +
                          score + " Avg=" + score.ToString("F2") + ") First5Scores:[" + score + " -1 -1 -1 -1]", play.Bottom);
 
-            // the next one is left alone until its time runs out
-            int timer = int.Parse(play.Top.Substring(play.Top.LastIndexOf(' ') + 1));
-            for (int i = 0; i < timer; i++)
+            // the next is left alone until its time runs out (one that wanders into the net all the same is followed by the next)
+            int caught = 1;
+            for (int tries = 0; tries < 5; tries++)
             {
-                Assert.EndsWith("gone in: " + (timer - i), play.Top);
-                play.Frame(Toward(play, insect.Center, -1));
+                int timer = int.Parse(play.Top.Substring(play.Top.LastIndexOf(' ') + 1));
+                for (int i = 0; i < timer && play.Count("netted") == caught; i++)
+                {
+                    Assert.EndsWith("gone in: " + (timer - i), play.Top);
+                    play.Frame(Toward(play, insect.Center, -1));
+                }
+                if (play.Count("netted") == caught)
+                    break;
+                caught = play.Count("netted");
+                insect = NextInsect(play);
             }
-            Assert.Equal(1, play.Count("netted"));
             Assert.DoesNotContain(insect, play.Drawn);
             NextInsect(play);
             Assert.StartsWith("Missed This one!  New Insect will be gone in: ", play.Top);
-            Assert.Contains("  #Caught:1(", play.Bottom);
+            Assert.Contains("  #Caught:" + caught + "(", play.Bottom);
         }
 
         [Fact]
