@@ -16,7 +16,7 @@ namespace Tests
         {
             string output = Typed.Run(Part, "x", "", "12", "-1", "9");
 
-            Assert.Equal(2, Count(output, "You need to type in an integer"));
+            Assert.Equal(2, Typed.Count(output, "You need to type in an integer"));
             Assert.Contains("You need to type in one of choices above.  You typed in: 12", output);
             Assert.Contains("You need to type in one of choices above.  You typed in: -1", output);
         }
@@ -127,11 +127,6 @@ namespace Tests
             Assert.Equal(3, tree.FindDepth());
             Assert.Equal("abcdefg", new string(tree.GetAllInOrder()));
             Assert.Equal(CBinarySearchTree.ErrorCode.AleadyInTree, tree.Add('d'));
-        }
-
-        static int Count(string text, string part)
-        {
-            return text.Split(part).Length - 1;
         }
 
         static string Between(string text, string from, string to)

@@ -16,17 +16,12 @@ namespace Tests
                                  : typeof(Periodic026::StarterFiles.AppLauncher).Assembly;
         }
 
-        static int Count(string text, string part)
-        {
-            return text.Split(part).Length - 1;
-        }
-
         [Theory, MemberData(nameof(Parts))]
         public void PrintsAllElementsAndMarksTheMissingSlots(string part)
         {
             string output = Typed.Run(Part(part), "1", "0", "");
 
-            Assert.Equal(113 - 4, Count(output, ": <Missing>"));
+            Assert.Equal(113 - 4, Typed.Count(output, ": <Missing>"));
             Assert.Contains("Atomic #:1\n\tName:Hydrogen\n\tSymbol:H\n\tAtomic Weight:1.008\n", output);
             Assert.Contains("Atomic #90: <Missing>\nAtomic #:91\n\tName:Protactinium", output);
             Assert.Contains("Atomic #113: <Missing>", output);
@@ -42,7 +37,7 @@ namespace Tests
             Assert.Contains("Atomic #:91\n\tName:Protactinium\n\tSymbol:Pa\n\tAtomic Weight:231.0359\n" +
                             "\tThis element is an INNER TRANSITION METAL (aka RARE EARTH METAL)\n" +
                             "\tThis element is an ACTINIDE\n", output);
-            Assert.Equal(2, Count(output, "There is no data for that element!\nWould you like to add it now?"));
+            Assert.Equal(2, Typed.Count(output, "There is no data for that element!\nWould you like to add it now?"));
             Assert.Contains("Element created!", output);
             Assert.Contains("Atomic #:90\n\tName:Thorium\n\tSymbol:Th\n\tAtomic Weight:232.04\n", output);
         }

@@ -23,6 +23,12 @@ namespace Tests
             return output.ToString();
         }
 
+        /// <summary>How many times part stands in text.</summary>
+        public static int Count(string text, string part)
+        {
+            return text.Split(part).Length - 1;
+        }
+
         /// <summary>Input that runs out fails the test, where a prompt would loop on null forever.</summary>
         class Lines : StringReader
         {
