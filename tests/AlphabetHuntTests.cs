@@ -32,7 +32,7 @@ namespace Tests
         static string Letters(Playing play, float y, float width)
         {
             return string.Concat(play.Drawn.OfType<XNACS1Rectangle>()
-                .Where(p => p.CenterY == y && p.Width == width && p.Texture.Length == 1)
+                .Where(p => p.CenterY == y && p.Width == width && p.Texture?.Length == 1)
                 .OrderBy(p => p.CenterX).Select(p => p.Texture));
         }
 
