@@ -19,6 +19,7 @@ namespace BurstABubble_Program
             CenterX = xPos;
             CenterY = yPos;
             Radius = r;
+            OutsideColor = outerColor;
             // Post-increment, so the first object created gets ID 0.
             m_ID = m_nextID++;
         }

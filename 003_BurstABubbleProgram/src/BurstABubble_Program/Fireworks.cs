@@ -6,8 +6,8 @@ namespace BurstABubble_Program
     {
         public override bool DoObjectUpdate()
         {
-            //Ignore base.DoObjectUpdate() call! Fireworks ignores gravity.
-            return false;
+            //No ApplyGravity() call before the base move! Fireworks ignores gravity.
+            return base.DoObjectUpdate();
         }
 
         public override void GetUserInitInfo(Vector2 initV)
