@@ -21,8 +21,8 @@ namespace CatchToyGame_Program {
         private static int m_HiTexCount = 0;
 
         /// <summary>
-        /// Spawns at half the world's minimum X; with the game's minimum of 0 that is the left
-        /// edge, near the top.
+        /// Spawns at half the world's minimum X, 5.76 up from the bottom; the list then places
+        /// the toy along the top before it is drawn or moved.
         /// </summary>
         public ToyObject(ToyDropSpeed p)
             : base(new Vector2(XNACS1Base.World.WorldMin.X / 2f, 5.76f), RADIUS * 2, RADIUS * 2) {

@@ -65,10 +65,11 @@ namespace InsectsGarden_Program
 
         public string InsectsStatus()
         {
-            float percentage = 100f * m_NumInsectCaught / m_NumInsectsSpotted;
+            // Before the first insect is spotted or caught the shares are shown as 0, not NaN.
+            float percentage = (0 == m_NumInsectsSpotted) ? 0f : 100f * m_NumInsectCaught / m_NumInsectsSpotted;
             string s = "TotalSpotted:" + m_NumInsectsSpotted + "  #Caught:" 
                     + m_NumInsectCaught + "(" + percentage.ToString("F2") + "%) Score:(Total=" 
-                    + m_TotalScore + " Avg=" + ((float)m_TotalScore / (float)m_NumInsectCaught).ToString("F2")
+                    + m_TotalScore + " Avg=" + ((0 == m_NumInsectCaught) ? 0f : (float)m_TotalScore / (float)m_NumInsectCaught).ToString("F2")
                     + ") First5Scores:[" + m_Scores[0] + " " + m_Scores[1] + " " + m_Scores[2] + " " + m_Scores[3] + " " + m_Scores[4] + "]";
             return s;
         }
