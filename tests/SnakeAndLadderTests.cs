@@ -55,6 +55,14 @@ namespace Tests
             Assert.Equal(Cell(cell, 20), Kid(play).Center);
         }
 
+        /// <summary>Turns every snake and ladder off, so the kid stays where it lands (006 takes one on arrival).</summary>
+        static void NoJumps(dynamic board)
+        {
+            for (int i = 0; i < 200; i++)
+                if (board.getCell(i) != null)
+                    board.getCell(i).setDestination(i);
+        }
+
         static int Rolled(Playing play)
         {
             return int.Parse(Regex.Match(play.Bottom, @"Moving to: (\d+)").Groups[1].Value);
@@ -81,6 +89,7 @@ namespace Tests
         public void RollWalksTheKidOneToFiveCellsOn(string part)
         {
             using Playing play = new Playing(Game(part));
+            NoJumps(Board(play));
             play.Press(Keys.A);
 
             Assert.Equal(1, play.Count("HeroRun"));
@@ -97,6 +106,7 @@ namespace Tests
         {
             using Playing play = new Playing(Game(part));
             dynamic board = Board(play);
+            NoJumps(board);
             while (board.getCellContainingPlayer() != null)
             {
                 play.Press(Keys.A);
@@ -109,18 +119,39 @@ namespace Tests
 
             int to = Rolled(play);
             int skip = board.getCell(from).getCellsToSkip();
+            int made = skip == 0 ? 0 : 1;   // a jump to the kid's own cell is neither heard nor drawn
             Assert.Equal(to - from, skip);
-            Assert.Equal(1, play.Count(skip > 0 ? "GoUp" : "GoDown"));
-            Assert.Equal(jumps + 1, Drawn(play, "snake", "ladder"));
+            Assert.Equal(made, play.Count(skip > 0 ? "GoUp" : "GoDown"));
+            Assert.Equal(jumps + made, Drawn(play, "snake", "ladder"));
             Assert.StartsWith("Chancing it ... Moving to: " + to, play.Bottom);
             Walk(play, to);
+            if (part == "006" && made == 1)
+                return;   // arriving on the jump again takes it: LandingOnASnakeOrLadderTakesIt
 
             // the cell has its jump now: chancing it there again does nothing
             board.setPlayerCellByIndex(from);
             play.Frame();
             play.Press(Keys.B);
-            Assert.Equal(1, play.Count("GoUp") + play.Count("GoDown"));
+            Assert.Equal(made, play.Count("GoUp") + play.Count("GoDown"));
             Assert.Equal("Chancing it ... ", play.Bottom);
+        }
+
+        [Fact]
+        public void LandingOnASnakeOrLadderTakesIt()
+        {
+            using Playing play = new Playing(Game("006"));
+            dynamic board = Board(play);
+            int from = 0;
+            while (board.getCell(from) == null || board.getCell(from).getCellsToSkip() == 0)
+                from++;
+            int skip = board.getCell(from).getCellsToSkip();
+
+            board.setPlayerCellByIndex(from);
+            play.Frame();
+
+            Assert.Equal(1, play.Count(skip > 0 ? "GoUp" : "GoDown"));
+            Assert.Equal(from + skip, board.getPlayerCellIndex());
+            Walk(play, from + skip);
         }
 
         [Theory, MemberData(nameof(Parts))]
@@ -128,6 +159,7 @@ namespace Tests
         {
             using Playing play = new Playing(Game(part));
             dynamic board = Board(play);
+            NoJumps(board);
             int gold = Drawn(play, "gold");
             int collected = 0;
             for (int cell = 0; cell < 200; cell++)

@@ -39,6 +39,7 @@ namespace SnakeAndLadder_Program
         {
             // numCells and maxColumn are not stored here, so the board size getters do not reflect
             // them.
+            m_Board = new GameCell[numCells];
             InitializeBoard();
         }
         #endregion

@@ -132,11 +132,14 @@ namespace SnakeAndLadder_Program
                 // call must have set a destination on it.
                 int skip = m_GameBoard.getCell(src).getCellsToSkip();
 
-                PlayCue(skip);
-
                 // The snake or ladder is drawn before GoToCell, because GoToCell changes the
-                // player's cell index.
-                CreateSnakeLadder(src, skip);
+                // player's cell index. A destination on the player's own cell gives a zero skip,
+                // with no cue and nothing to draw.
+                if (skip != 0)
+                {
+                    PlayCue(skip);
+                    CreateSnakeLadder(src, skip);
+                }
                 GoToCell(dstCell, stat);
             }
             //else nothing: this player has had his fun!
@@ -165,7 +168,7 @@ namespace SnakeAndLadder_Program
                 // also wipes gold and status text before the arrival text is added.
                 stat.Initialize();
 
-                stat.Status = "Arrive at Cell:" + m_GameBoard.getCellContainingPlayer();
+                stat.Status = "Arrive at Cell:" + m_GameBoard.getPlayerCellIndex();
 
                 if (m_GameBoard.getCellContainingPlayer() != null)
                 {  // check gold, displacement
@@ -188,6 +191,13 @@ namespace SnakeAndLadder_Program
                         m_GoldBars[p] = null;
                     }
                     int destSkip = m_GameBoard.getCellContainingPlayer().getCellsToSkip();
+                    // A snake or ladder here takes the player on at once: the kid keeps moving.
+                    if (destSkip != 0)
+                    {
+                        PlayCue(destSkip);
+                        GoToCell(m_GameBoard.getPlayerCellIndex() + destSkip, stat);
+                        stillMoving = true;
+                    }
                 }// end of gold collection and snake/ladder displacement
             }
             return stillMoving;

@@ -114,8 +114,12 @@ namespace SnakeAndLadder_Program
                 // This reads the offset that was just stored, so the sound and the drawing match
                 // the new jump.
                 int skip = m_GameBoard.getCell(playerCell).getCellsToSkip();
-                PlayCue(skip);
-                CreateSnakeLadder(playerCell, skip);
+                // A destination on the player's own cell gives a zero skip: no cue, nothing drawn.
+                if (skip != 0)
+                {
+                    PlayCue(skip);
+                    CreateSnakeLadder(playerCell, skip);
+                }
                 GoToCell(dest, stat);
             }
         }
@@ -139,7 +143,7 @@ namespace SnakeAndLadder_Program
 
                 // reset the status
                 stat.Initialize();
-                stat.Status = "Arrive at Cell:" + m_GameBoard.getCellContainingPlayer();
+                stat.Status = "Arrive at Cell:" + m_GameBoard.getPlayerCellIndex();
 
                 // next, Check if need to pick up a gold bar
                 if (m_GameBoard.getCellContainingPlayer() != null)
