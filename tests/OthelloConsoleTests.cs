@@ -37,12 +37,18 @@ namespace Tests
         }
 
         [Fact]
-        public void GameEndsWhenTheMoverHasNoMove()
+        public void MoverWithNoMovePassesAndTheGameEndsWhenNeitherCanMove()
         {
-            string output = Typed.Run(Part, "3", "2", "2", "2", "1", "2", "1", "1", "5", "4", "0", "2", "0", "0", "2", "0", "");
+            string output = Typed.Run(Part, "3", "2", "2", "2", "1", "2", "1", "1", "5", "4", "0", "2", "0", "0", "2", "0", "-1", "");
 
-            Assert.Contains("There are no more valid moves that Black can make, so the game is over!", output);
-            Assert.Contains("Black has captured 8 pieces\nWhite has captured 4 pieces\nBlack has won the game!", output);
+            Assert.Contains("White has moved; switching to Black\nBlack has no legal move and passes\n", output);
+            Assert.DoesNotContain("game is over", output);
+            Assert.Contains("White's turn to move\nWhat COLUMN would you like to place a piece in? (-1 to quit)\nBlack has captured 8 pieces", output);
+
+            output = Typed.Run(Part, "4", "5", "5", "5", "3", "2", "4", "2", "6", "5", "2", "1", "4", "1", "5", "4", "1", "0", "");
+
+            Assert.Contains("White has no legal move and passes\nThere are no more valid moves that Black can make, so the game is over!", output);
+            Assert.Contains("Black has captured 13 pieces\nWhite has captured 0 pieces\nBlack has won the game!", output);
         }
 
         // Moves as (row, column) from the opening, Black first; the last one flips one disc, in one direction.

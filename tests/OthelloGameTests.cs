@@ -96,7 +96,7 @@ namespace Tests
         }
 
         [Fact]
-        public void WinnerIsAnnouncedWhenTheNextPlayerCannotMove()
+        public void NextPlayerWithNoMovePassesAndTheWinnerIsAnnouncedWhenNeitherCanMove()
         {
             using Playing play = new Playing(new Othello());
             int[] moves = { 1, 3, 1, 2, 0, 1, 0, 2, 3, 1, 3, 4, 4, 5, 0, 0 };
@@ -107,7 +107,19 @@ namespace Tests
             }
 
             Assert.Equal(8, play.Count("Click"));
-            Assert.Equal("Player Pieces: White=3  Black=9   ****Player: Black has won!", play.Bottom);
+            Assert.Equal("Player Pieces: White=3  Black=9", play.Bottom);
+            Assert.StartsWith("White piece turn", play.Top);
+
+            using Playing ended = new Playing(new Othello());
+            moves = new[] { 4, 2, 4, 1, 4, 0, 4, 3, 2, 4, 3, 4, 4, 4, 1, 2, 0, 2 };
+            for (int i = 0; i < moves.Length; i += 2)
+            {
+                PointAt(ended, moves[i], moves[i + 1]);
+                ended.Press(Keys.A);
+            }
+
+            Assert.Equal(9, ended.Count("Click"));
+            Assert.EndsWith("   ****Player: Black has won!", ended.Bottom);
         }
 
         // Cells as (x, y) from the opening, Black first; the last one flips one piece, next to it in one direction.

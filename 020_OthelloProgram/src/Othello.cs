@@ -94,10 +94,13 @@ namespace Othello_Program
                         XNACS1Base.PlayACue("Click");
 
                         m_Board.SwitchPlayer();
+                        // A player with no legal cell passes the turn back.
+                        if (!m_Board.HasValidPositions())
+                            m_Board.SwitchPlayer();
                         m_PlayerStatus = m_Board.CurrentPlayerString() + " piece turn";
 
-                        // The check runs after the switch, so it asks whether the player about to
-                        // move has any legal cell; when it is false the game is treated as over.
+                        // The check runs after the turn is settled, so it is false only when
+                        // neither player has a legal cell, and the game is then over.
                         if (!m_Board.HasValidPositions())
                             m_Status = m_Status + "   ****Player: " + m_Board.WinnerPlayerString() + " has won!";
                     }

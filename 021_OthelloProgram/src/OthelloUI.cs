@@ -37,10 +37,14 @@ namespace Othello_Program
                 if (m_Board.PlayToCell(row, column))
                 {
                     Console.WriteLine("{0} has moved; switching to {1}", m_Board.CurrentPlayerString(), m_Board.NextPlayerString());
-                    // The turn passes only after a legal move. The loop condition then checks the
-                    // new player's options, so a player with no move ends the game instead of
-                    // passing.
+                    // The turn passes only after a legal move. A player with no move passes it
+                    // back, so the loop condition ends the game only when neither player can move.
                     m_Board.SwitchPlayer();
+                    if (!m_Board.HasValidPositions())
+                    {
+                        Console.WriteLine("{0} has no legal move and passes", m_Board.CurrentPlayerString());
+                        m_Board.SwitchPlayer();
+                    }
                 }
                 else { Console.WriteLine("I'm sorry, but that's not a legal move - try again!"); }
             }
@@ -61,17 +65,21 @@ namespace Othello_Program
         private int getValidInputInt(int min, int max)
         {
             int number;
-            bool ok = Int32.TryParse(Console.ReadLine(), out number); //number is out only
+            string line = Console.ReadLine();
+            bool ok = Int32.TryParse(line, out number); //number is out only
 
             // This repeats until the input parses and lies within [min, max] inclusive.
             // Non-numeric, empty or overflowing input makes TryParse return false.
             while ( !(ok && (number >= min) && (number <= max) ))
             {
+                // At the end of the input no more lines come, so that is taken as -1, quit.
+                if (null == line) return -1;
                 if (!ok) Console.WriteLine("You must type a number!");
                 else if (number < min) Console.WriteLine("You're not allowed to type less than {0} - you typed {1}", min, number);
                 else if (number > max) Console.WriteLine("You're not allowed to type greater than {0} - you typed {1}", max, number);
 
-                ok =Int32.TryParse(Console.ReadLine(), out number);
+                line = Console.ReadLine();
+                ok =Int32.TryParse(line, out number);
             }
 
             return number;
