@@ -840,8 +840,8 @@ class CBinarySearchTree_Tests {
 		
 		// add some items to the tree
 		checkAddReturnValueSuccess (BST.Add ('m'));
-		checkAddReturnValueSuccess (BST.Add ('z'));
 		checkAddReturnValueSuccess (BST.Add ('t'));
+		checkAddReturnValueSuccess (BST.Add ('z'));
 		
 		PrintArray (BST.GetAllInOrder ());
 		
@@ -2224,9 +2224,9 @@ class CBinarySearchTree_Tests {
 		Console.WriteLine ();
 		
 		// add three items to the tree
-		checkAddReturnValueSuccess (BST.Add ('b'));
-		checkAddReturnValueSuccess (BST.Add ('a'));
 		checkAddReturnValueSuccess (BST.Add ('c'));
+		checkAddReturnValueSuccess (BST.Add ('a'));
+		checkAddReturnValueSuccess (BST.Add ('b'));
 		
 		// attempt to balance a BST and print the resulting tree
 		BST.Balance ();

@@ -40,9 +40,12 @@ namespace BSTSolution
 
                 int choice;
                 // Non-numeric input, or an empty line, fails TryParse and restarts the loop.
-                // ReadLine returns null at end of input, which also fails here, so a closed input
-                // stream keeps the menu looping forever.
-                if( !int.TryParse( System.Console.ReadLine(), out choice ) )
+                // ReadLine returns null at end of input, and the program then ends as if 9 was
+                // chosen.
+                String line = System.Console.ReadLine();
+                if( null == line )
+                    break;
+                if( !int.TryParse( line, out choice ) )
                 {
                     System.Console.WriteLine("You need to type in an integer");
                     continue;

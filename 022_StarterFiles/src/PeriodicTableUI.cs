@@ -322,15 +322,18 @@ namespace StarterFiles
         {
             double theInput;
             bool inValidInput;
+            string line;
 
             // The assignment inside the condition records whether parsing failed, so the loop body
             // can pick the right message; if parsing fails, the range checks run on the zero that
-            // TryParse sets.
+            // TryParse sets. "NaN" parses but is no number, so it counts as a failed parse.
             while (
-                        (inValidInput = !double.TryParse(Console.ReadLine(), out theInput))
+                        (inValidInput = !double.TryParse(line = Console.ReadLine(), out theInput) || double.IsNaN(theInput))
                         || theInput < min || theInput > max
                 )
             {
+                // At the end of the input no more lines can come, so the program ends here.
+                if (null == line) Environment.Exit(0);
                 if (inValidInput)
                 {
                     // The prompt is not repeated; the loop just waits for the next line.
@@ -363,14 +366,17 @@ namespace StarterFiles
         {
             int theInput;
             bool inValidInput;
+            string line;
 
             // This follows the same pattern as getValidUserInputDouble; int.TryParse rejects
             // decimals such as "2.5", as well as values outside the int range.
             while (
-                        (inValidInput = !int.TryParse(Console.ReadLine(), out theInput))
+                        (inValidInput = !int.TryParse(line = Console.ReadLine(), out theInput))
                         || theInput < min || theInput > max
                 )
             {
+                // At the end of the input no more lines can come, so the program ends here.
+                if (null == line) Environment.Exit(0);
                 if (inValidInput)
                 {
                     Console.WriteLine("You need to type in a whole number, no less than {0}, and no greater than {1}", min, max);
