@@ -26,6 +26,16 @@ namespace Tests
                 play.Frame(pointer.CenterY < y ? Keys.I : Keys.M);
         }
 
+        /// <summary>Plays each cell of moves, given as x, y pairs, with A.</summary>
+        static void PlayAt(Playing play, int[] moves)
+        {
+            for (int i = 0; i < moves.Length; i += 2)
+            {
+                PointAt(play, moves[i], moves[i + 1]);
+                play.Press(Keys.A);
+            }
+        }
+
         /// <summary>The colour of the piece drawn on cell (x, y), or Transparent where there is none.</summary>
         static Color Piece(Playing play, int x, int y)
         {
@@ -99,24 +109,14 @@ namespace Tests
         public void NextPlayerWithNoMovePassesAndTheWinnerIsAnnouncedWhenNeitherCanMove()
         {
             using Playing play = new Playing(new Othello());
-            int[] moves = { 1, 3, 1, 2, 0, 1, 0, 2, 3, 1, 3, 4, 4, 5, 0, 0 };
-            for (int i = 0; i < moves.Length; i += 2)
-            {
-                PointAt(play, moves[i], moves[i + 1]);
-                play.Press(Keys.A);
-            }
+            PlayAt(play, new[] { 1, 3, 1, 2, 0, 1, 0, 2, 3, 1, 3, 4, 4, 5, 0, 0 });
 
             Assert.Equal(8, play.Count("Click"));
             Assert.Equal("Player Pieces: White=3  Black=9", play.Bottom);
             Assert.StartsWith("White piece turn", play.Top);
 
             using Playing ended = new Playing(new Othello());
-            moves = new[] { 4, 2, 4, 1, 4, 0, 4, 3, 2, 4, 3, 4, 4, 4, 1, 2, 0, 2 };
-            for (int i = 0; i < moves.Length; i += 2)
-            {
-                PointAt(ended, moves[i], moves[i + 1]);
-                ended.Press(Keys.A);
-            }
+            PlayAt(ended, new[] { 4, 2, 4, 1, 4, 0, 4, 3, 2, 4, 3, 4, 4, 4, 1, 2, 0, 2 });
 
             Assert.Equal(9, ended.Count("Click"));
             Assert.EndsWith("   ****Player: Black has won!", ended.Bottom);
