@@ -9,15 +9,6 @@ namespace XNACS1Lib
         CollideTop,
         CollideBottom,
         CollideLeft,
-        CollideRight,
-        // the spellings some games use for the same sides
-        Top = CollideTop,
-        Bottom = CollideBottom,
-        Left = CollideLeft,
-        Right = CollideRight,
-        TOP = CollideTop,
-        BOTTOM = CollideBottom,
-        LEFT = CollideLeft,
-        RIGHT = CollideRight
+        CollideRight
     }
 }

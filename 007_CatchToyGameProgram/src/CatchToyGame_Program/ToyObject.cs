@@ -67,16 +67,16 @@ namespace CatchToyGame_Program {
             Speed += ACCEL;
             BoundCollideStatus s = (XNACS1Base.World.ClampAtWorldBound(this)); // lets atleast one of the rectangles remain in the World.
             switch (s) {
-                case BoundCollideStatus.Bottom:
+                case BoundCollideStatus.CollideBottom:
                     m_Expired = true;
                     break; // Toy hits bottom, make it expire so we are able to create new toys at top
-                case BoundCollideStatus.Left: // Toy Hits left, Switch horizontal velocity, no worries about vertical, gravity pulls us down.
-                case BoundCollideStatus.Right:// Toy Hits Right, same as left.
+                case BoundCollideStatus.CollideLeft: // Toy Hits left, Switch horizontal velocity, no worries about vertical, gravity pulls us down.
+                case BoundCollideStatus.CollideRight:// Toy Hits Right, same as left.
                     // Reversing only the horizontal part keeps the toy falling after it bounces
                     // off a side.
                     VelocityX = -VelocityX;
                     break;
-                case BoundCollideStatus.Top: // Toys Hits top(imagine some crazy wind), make it bounce back down like the left and right.
+                case BoundCollideStatus.CollideTop: // Toys Hits top(imagine some crazy wind), make it bounce back down like the left and right.
                     VelocityY = -VelocityY;
                     break;
             }

@@ -69,18 +69,18 @@ namespace CatchToyGame_Program
             // the toy must be expired.
             switch (status)
             {
-                case BoundCollideStatus.LEFT:
-                case BoundCollideStatus.RIGHT:
+                case BoundCollideStatus.CollideLeft:
+                case BoundCollideStatus.CollideRight:
                     // A side hit flips only the horizontal direction; the vertical motion
                     // continues unchanged.
                     VelocityX = -VelocityX;
                     break;
-                case BoundCollideStatus.BOTTOM:
+                case BoundCollideStatus.CollideBottom:
                     // A bottom hit flips the vertical velocity, so a missed toy bounces back up
                     // rather than being lost at the floor.
                     VelocityY = -VelocityY;
                     break;
-                case BoundCollideStatus.TOP:
+                case BoundCollideStatus.CollideTop:
                     // Only reaching the top counts as a miss; the toy therefore has to bounce off
                     // the bottom and climb all the way up first.
                     m_Expired = true;

@@ -78,15 +78,15 @@ namespace CatchToyGame_Program
             BoundCollideStatus status = XNACS1Base.World.ClampAtWorldBound(this);
             switch(status)
             {
-                case BoundCollideStatus.LEFT :
-                case BoundCollideStatus.RIGHT :
+                case BoundCollideStatus.CollideLeft :
+                case BoundCollideStatus.CollideRight :
                     VelocityX = - VelocityX;
                     break;
-                case BoundCollideStatus.TOP :
+                case BoundCollideStatus.CollideTop :
                     VelocityY = - VelocityY;
                     break;
                 // Reaching the bottom edge counts as a miss.
-                case BoundCollideStatus.BOTTOM :
+                case BoundCollideStatus.CollideBottom :
                     m_Expired = true;
                     break;
                 default:
