@@ -7,8 +7,8 @@ namespace SimpleXNA {
 
         protected override void InitializeWorld() {
             // World origin sits at the lower-left with a width of 15 units.
-            XNACS1Base.SetWorldCoordinate(new Vector2(0, 0), 15);
-            XNACS1Base.SetBackgroundTexture("bgTexture");
+            XNACS1Base.World.SetWorldCoordinate(new Vector2(0, 0), 15);
+            XNACS1Base.World.SetBackgroundTexture("bgTexture");
             circle = new XNACS1Circle(new Vector2(5, 5), 1, "B");
         }
 
@@ -24,7 +24,7 @@ namespace SimpleXNA {
 
             // Clamping after the move pulls the circle back inside, and any edge hit plays the cue
             // once per frame while pressed against it.
-            switch (XNACS1Base.ClampAtWorldBound(circle)) {
+            switch (XNACS1Base.World.ClampAtWorldBound(circle)) {
                 case BoundCollideStatus.CollideTop:
                 case BoundCollideStatus.CollideBottom:
                 case BoundCollideStatus.CollideLeft:

@@ -62,10 +62,6 @@ namespace XNACS1Lib
         public static int RandomInt(int max) { return s_Random.Next(max); }
         public static int RandomInt(int min, int max) { return s_Random.Next(min, max); }
 
-        public static void SetWorldCoordinate(Vector2 min, float width) { World.SetWorldCoordinate(min, width); }
-        public static void SetBackgroundTexture(string texture) { World.SetBackgroundTexture(texture); }
-        public static BoundCollideStatus ClampAtWorldBound(XNACS1Primitive p) { return World.ClampAtWorldBound(p); }
-
         protected override void LoadContent()
         {
             m_Batch = new SpriteBatch(GraphicsDevice);
