@@ -15,8 +15,8 @@ namespace AlphabetHunt
 
         // Size of hero ...
         const float kHeroWidth = 0.8f;
-        const float kHalfHeroWidth = 0.4f;
-        const float kHalfHeroHeight = 1.1f;
+        const float kHalfHeroWidth = kHeroWidth / 2;
+        const float kHalfHeroHeight = kHeroHeight / 2;
 
         const float kHeroMinYPos = 2.6f;      // matching floor of the background
 

@@ -16,14 +16,14 @@ namespace AlphabetHunt
                                             'U', 'V', 'W', 'X', 'Y', 'Z' };
 
         protected const float kBoxWidth = 1.2f;
-        protected const float kHalfBoxWidth = 0.6f;
+        protected const float kHalfBoxWidth = kBoxWidth * 0.5f;
         /// <summary>
         /// Width to height ratio of the road bitmap; road boxes use it to set their height.
         /// </summary>
         protected const float kBitMapRatio = 0.7966102f;     // 47 / 59
         protected const float kAlphaFraction = 0.6f;         // Alpha takes 60% of the x / y length
-        protected const float kAlphaWidth = 0.72f;
-        protected const float kAlphaHeight = 0.9038299f;
+        protected const float kAlphaWidth = kAlphaFraction * kBoxWidth;
+        protected const float kAlphaHeight = kAlphaFraction * (kBoxWidth / kBitMapRatio);
 
         protected XNACS1Rectangle m_TreasureObject;
         protected int m_AlphaTexIndex;

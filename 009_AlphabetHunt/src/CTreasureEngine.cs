@@ -37,13 +37,13 @@ namespace AlphabetHunt
 
         public void UpdateTreasureEngine(CAlphabetHero hero, CScoreSystem score)
         {
-            // 0) (Local variable) Number of treasure boxes
+            // Number of treasure boxes
 
             int nTreasures = m_Treasures.Count;
 
             m_UpdatesSinceLastCreate++;
 
-            // 1) this is a loop: from m_Treasures.Count-1 down to 0
+            // from m_Treasures.Count-1 down to 0
             // Remove those who leave the world
             for (int i = nTreasures - 1; i >= 0; i--)
             {
@@ -66,7 +66,7 @@ namespace AlphabetHunt
             if ((m_UpdatesSinceLastCreate > 50) && (test > 0.97f))
             {
 
-            // 2) allocate a new box and add it to your treasures
+            // allocate a new box and add it to the treasures
                 CTreasureBox newBox;
                 float x = m_WorldSize.X;
 
