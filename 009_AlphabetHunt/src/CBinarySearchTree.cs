@@ -15,10 +15,10 @@ namespace AlphabetHunt
             Success,
             AleadyInTree
         }
-        private class CTreeNode:CBinarySearchTreeBase.CTreeNodeBase
+        private class CTreeNode:CTreeNodeBase
         {
-            private CBinarySearchTree.CTreeNode m_LeftChild;
-            private CBinarySearchTree.CTreeNode m_RightChild;
+            private CTreeNode m_LeftChild;
+            private CTreeNode m_RightChild;
 
             private char m_Data;
 
@@ -42,7 +42,7 @@ namespace AlphabetHunt
                 }
             }
 
-            public override CBinarySearchTreeBase.CTreeNodeBase LeftChild
+            public override CTreeNodeBase LeftChild
             {
                 get
                 {
@@ -57,7 +57,7 @@ namespace AlphabetHunt
                 }
             }
 
-            public override CBinarySearchTreeBase.CTreeNodeBase RightChild
+            public override CTreeNodeBase RightChild
             {
                 get
                 {
@@ -71,9 +71,9 @@ namespace AlphabetHunt
             }
 
             // Add a new node into the children
-            public CBinarySearchTree.ErrorCode Add(char c)
+            public ErrorCode Add(char c)
             {
-                CBinarySearchTree.ErrorCode result = CBinarySearchTree.ErrorCode.Success;
+                ErrorCode result = ErrorCode.Success;
                 // Equal chars are refused, so each letter is in the tree at most once.
                 if (c == m_Data)
                 {
@@ -147,7 +147,7 @@ namespace AlphabetHunt
             }
 
             // Clones the Node and its subtree into the new Node
-            public void Clone(CBinarySearchTree.CTreeNode newNode)
+            public void Clone(CTreeNode newNode)
             {
                 if (m_LeftChild != null)
                 {
@@ -163,9 +163,9 @@ namespace AlphabetHunt
                 }
             }
         }
-        private CBinarySearchTree.CTreeNode m_Root;
+        private CTreeNode m_Root;
 
-        protected override CBinarySearchTreeBase.CTreeNodeBase Root
+        protected override CTreeNodeBase Root
         {
             get {
                 return m_Root;
@@ -180,9 +180,9 @@ namespace AlphabetHunt
             m_cNodes = 0;
         }
 
-        public CBinarySearchTree.ErrorCode Add(char c)
+        public ErrorCode Add(char c)
         {
-            CBinarySearchTree.ErrorCode result = CBinarySearchTree.ErrorCode.Success;
+            ErrorCode result = ErrorCode.Success;
             if (m_Root == null)
             {
                 m_cNodes = 1;
