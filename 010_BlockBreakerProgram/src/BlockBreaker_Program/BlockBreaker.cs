@@ -15,13 +15,13 @@ namespace BlockBreaker_Program
         private const float WORLD_MIN_X = 0f;
         private const float WORLD_MIN_Y = 0f;
         public const float WORLD_WIDTH = 30f;
-        public const float WORLD_HEIGHT = 16.875f;     // 30 * 9/16
+        public const float WORLD_HEIGHT = WORLD_WIDTH * 9 / 16;
         /// <summary>
         /// Row j sits at LOWEST_BLOCK_Y + j * BLOCK_HEIGHT, so with 7 rows the top row centre is
         /// 13.59375, below HIGHEST_BLOCK_Y.
         /// </summary>
-        public const float LOWEST_BLOCK_Y = 7.59375f;  // 0.45 * WORLD_HEIGHT + WORLD_MIN_Y
-        public const float HIGHEST_BLOCK_Y = 15.1875f; // 0.9 * WORLD_HEIGHT + WORLD_MIN_Y
+        public const float LOWEST_BLOCK_Y = 0.45f * WORLD_HEIGHT + WORLD_MIN_Y;
+        public const float HIGHEST_BLOCK_Y = 0.9f * WORLD_HEIGHT + WORLD_MIN_Y;
         public const int NUM_BLOCK_ROWS = 7;
         /// <summary>
         /// Column i is centred at i * 2 + 1, so 15 columns run from x = 1 to x = 29 and fill the
