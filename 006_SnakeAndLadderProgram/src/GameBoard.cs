@@ -114,7 +114,7 @@ namespace SnakeAndLadder_Program
         {
             // RandomFloat's result is truncated to an index; the range depends on
             // getTotalCellsOnBoard.
-            return (int)XNACS1Base.RandomFloat((float)getTotalCellsOnBoard());
+            return (int)XNACS1Base.RandomFloat(getTotalCellsOnBoard());
         }
     }  // end of GameBoard Class
 }

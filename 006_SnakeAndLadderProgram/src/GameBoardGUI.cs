@@ -14,13 +14,13 @@ namespace SnakeAndLadder_Program
 {
     class GameBoardGUI
     {
-        static float GOLD_SIZE = (float)0.25;
-        static float ROPE_WIDTH = (float)0.3;
-        static float LADDER_WIDTH = (float)0.3;
+        static float GOLD_SIZE = 0.25f;
+        static float ROPE_WIDTH = 0.3f;
+        static float LADDER_WIDTH = 0.3f;
         /// <summary>
         /// Anchor size is derived from gold size: 0.25 - 0.15 gives 0.1.
         /// </summary>
-        static float ANCHOR_SIZE = (float)(GOLD_SIZE - 0.15f);
+        static float ANCHOR_SIZE = GOLD_SIZE - 0.15f;
         const float SIZE = 0.95f;
         const float LABEL_SIZE = 0.2f;
 

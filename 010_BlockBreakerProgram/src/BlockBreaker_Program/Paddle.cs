@@ -31,8 +31,8 @@ namespace BlockBreaker_Program
             m_Rec.Width *= 2.5f;
             // DECAY also serves here as a height factor, giving a paddle 5 wide and 0.8 high.
             m_Rec.Height *= DECAY;
-            m_Rec.OutsideColor = new Color((byte)250, (byte)120, (byte)120);
-            m_Rec.CenterColor = new Color((byte)120, (byte)120, (byte)120);
+            m_Rec.OutsideColor = new Color(250, 120, 120);
+            m_Rec.CenterColor = new Color(120, 120, 120);
             m_Rec.Texture = null;
             m_Rec.Label = "Paddle";
             m_Rec.LabelColor = Color.Pink;

@@ -112,8 +112,8 @@ namespace InsectsGarden_Program
                 XNACS1Base.EchoToTopStatus("No insect spotted");
         }
 
-        public float GardenWidth { get { return (float)(World.WorldMax.X - 1); } }
-        public float GardenHeight { get { return (float)(World.WorldMax.Y - 1); } }
+        public float GardenWidth { get { return World.WorldMax.X - 1; } }
+        public float GardenHeight { get { return World.WorldMax.Y - 1; } }
 
         /// <summary>
         /// Called back by InsectCollection; the lifetime is INSECT_TIMER_BASE plus a random extra
