@@ -7,8 +7,8 @@ namespace MonteCarloSolution
     {
         static void Main(string[] args)
         {
-            MonteCarloIntegrator Program = new MonteCarloIntegrator();
-            Program.RunProgram();
+            MonteCarloIntegrator integrator = new MonteCarloIntegrator();
+            integrator.RunProgram();
         }
     }
 }

@@ -149,16 +149,16 @@ namespace Othello_Program
         // returns the current column if cannot find a "!empty && player" end
         // else the column of that end is returned
         {
-            bool friendlyOpponent = false, blankOrEnd = false;
+            bool friendlyMatch = false, blankOrEnd = false;
             int current = column;
-            while (InRange(current + delta) && !friendlyOpponent && !blankOrEnd)
+            while (InRange(current + delta) && !friendlyMatch && !blankOrEnd)
             {
                 current += delta;
                 blankOrEnd = (m_Board[row, current] == null);
                 if (!blankOrEnd)
-                    friendlyOpponent = m_Board[row, current].IsPlayer(CurrentPlayer());
+                    friendlyMatch = m_Board[row, current].IsPlayer(CurrentPlayer());
             }
-            if (!friendlyOpponent)
+            if (!friendlyMatch)
                 return column;
             return current;
         }
@@ -206,21 +206,21 @@ namespace Othello_Program
 
         private int CountDiagFlips(int row, int column, int deltaR, int deltaC)
         {
-            bool friendlyOpponent = false, blankOrEnd = false;
+            bool friendlyMatch = false, blankOrEnd = false;
             // Starts at -1 so the friendly end piece is not counted; for example, two opponent
             // pieces and then a friendly one gives 3 steps minus 1 = 2.
             int flips = -1;
-            while (InRange(row + deltaR) && InRange(column + deltaC) && !friendlyOpponent && !blankOrEnd)
+            while (InRange(row + deltaR) && InRange(column + deltaC) && !friendlyMatch && !blankOrEnd)
             {
                 row += deltaR;
                 column += deltaC;
                 blankOrEnd = (m_Board[row, column] == null);
                 if (!blankOrEnd)
-                    friendlyOpponent = m_Board[row, column].IsPlayer(CurrentPlayer());
+                    friendlyMatch = m_Board[row, column].IsPlayer(CurrentPlayer());
                 flips ++;
             }
             // Reaching a blank or the edge gives 0, meaning nothing is flipped in that direction.
-            if (!friendlyOpponent)
+            if (!friendlyMatch)
                 return 0;
             return flips;
         }

@@ -30,16 +30,16 @@ namespace SwitchAndMod_Guide_Program
             Vector2 totalPos = new Vector2(m_RecWidth / 2.0f, m_RecHeight / 2.0f);
 
             // give the back ground two different colors, the left one is light blue
-            XNACS1Rectangle abc = new XNACS1Rectangle(totalPos, m_RecWidth, m_RecHeight);
-            abc.OutsideColor = Color.LightBlue;
-            abc.CenterColor = Color.LightBlue;
+            XNACS1Rectangle background = new XNACS1Rectangle(totalPos, m_RecWidth, m_RecHeight);
+            background.OutsideColor = Color.LightBlue;
+            background.CenterColor = Color.LightBlue;
             // Shift by one full width so the pink rectangle sits just right of the light blue one,
             // centred at x = 15.
             totalPos.X += m_RecWidth;
 
-            abc = new XNACS1Rectangle(totalPos, m_RecWidth, m_RecHeight);
-            abc.OutsideColor = Color.Pink;
-            abc.CenterColor = Color.Pink;
+            background = new XNACS1Rectangle(totalPos, m_RecWidth, m_RecHeight);
+            background.OutsideColor = Color.Pink;
+            background.CenterColor = Color.Pink;
 
             // Initialize the various objects
             Vector2 ChameleonPos = new Vector2(5.0f, 6.0f);

@@ -176,7 +176,7 @@ namespace BurstABubble_Program
                 // With 40 bubbles, x steps by (118 - 2) / 40 = 2.9, so k = 1 lands at 4.9. y steps
                 // by (62 - 2) / 40 = 1.5.
                 float myX = ((maxX - minX) / total * k) + minX;
-                float myY = ((maxY - minY) / total * k) + minX;
+                float myY = ((maxY - minY) / total * k) + minY;
                     float r = 2f;
                     Color colr = Color.Magenta;
                 m_bubbles[k] = new Bubble(myX, myY, r, colr);

@@ -143,11 +143,11 @@ namespace BurstABubble_Program {
 
             // update velocity vector visualizer
             m_VelocityIndicator.RemoveFromAutoDrawSet();
-            Vector2 plc = new Vector2(0.1f, 0.1f);
+            Vector2 pos = new Vector2(0.1f, 0.1f);
             // The rectangle's size is the launch vector scaled by 15, so the starting (0.5, 0.5)
             // draws as a 7.5 by 7.5 box from near the corner.
-            Vector2 sca = m_CurrentVelocity * 15.0f;
-            m_VelocityIndicator = new XNACS1Rectangle(plc, sca, 1f, "");
+            Vector2 size = m_CurrentVelocity * 15.0f;
+            m_VelocityIndicator = new XNACS1Rectangle(pos, size, 1f, "");
             m_VelocityIndicator.OutsideColor = Color.Black;
             m_VelocityIndicator.CenterColor = Color.White;
         }
