@@ -42,7 +42,8 @@ namespace AlphabetHunt
                 childPos.Y = myPos.Y + yOffset;
 
                 XNACS1Rectangle r = new XNACS1Rectangle(myPos, childPos, 0.2f * width);
-                { r.OutsideColor = r.CenterColor = Color.White; } {; { tree.AddToSet(r); }; }
+                r.OutsideColor = r.CenterColor = Color.White;
+                tree.AddToSet(r);
 
                 childPos.X = childPos.X + xOffset;
                 childPos.Y = childPos.Y + yOffset;
