@@ -66,7 +66,7 @@ namespace BurstABubble_Program {
         /// </summary>
         protected override void InitializeWorld() {
 
-            // With base 1, initialize the World (position, background).
+            // Initialize the World (position, background).
             World.SetWorldCoordinate(new Vector2(WORLD_MIN_X, WORLD_MIN_Y), WORLD_WIDTH);
             World.SetBackgroundTexture("bgTexture");
 
@@ -93,7 +93,7 @@ namespace BurstABubble_Program {
         /// UpdateWorld() will be called at the beginning of the frame after the last frame has completed drawing. Here is where you move in things in the game like circles and boxes.
         /// </summary>
         protected override void UpdateWorld() {
-            // Base 1 - should always be present. This checks for when the game is exited (and often times based on buttons like start and back you would want
+            // This should always be present. It checks for when the game is exited (and often times based on buttons like start and back you would want
             // to check for when the game should be exited for various buttons).
             if (GamePad.Buttons.Back == ButtonState.Pressed) {
                 Exit();
@@ -237,8 +237,9 @@ namespace BurstABubble_Program {
                 //initialize all important information about the bubble
                 float xPos;
                 float yPos;
-                // Next(1, 5) gives 1 to 4, plus a fraction below 1, so radii fall in [1, 5).
-                float radius = m_Rand.Next(1, 5) + (float)m_Rand.NextDouble();
+                // Next(MIN_BUBBLE_SIZE, MAX_BUBBLE_SIZE) gives 1 to 4, plus a fraction below 1, so
+                // radii fall in [1, 5).
+                float radius = m_Rand.Next(MIN_BUBBLE_SIZE, MAX_BUBBLE_SIZE) + (float)m_Rand.NextDouble();
                 Color color;
                 //fill in the middle of the screen with bubbles
                 if (i < 4) {
