@@ -76,15 +76,15 @@ namespace StarterFiles
                     case EDITELEMENT:
                         editElement();
                         break;
-                    // Nothing is done here; the loop condition compares against 0, which equals
-                    // QUIT, and ends the program.
+                    // Nothing is done here; the loop condition compares against QUIT and ends
+                    // the program.
                     case QUIT:
                         break;  // script will exit on its own
                     default:
                         Console.WriteLine("ERROR: You've selected an option which isn't supported!");
                         break;
                 }
-            } while (userMenuChoice != 0);
+            } while (userMenuChoice != QUIT);
             Console.WriteLine("\nThank you for using the Periodic Table Program!");
             Console.WriteLine("(Please press the <Enter> key to exit)");
             // Waits for Enter so the console window stays open long enough to read the goodbye
